@@ -1,0 +1,6 @@
+/// <summary>
+/// The title bar of a popup page.
+/// </summary>
+public partial class UserControls_PopupHeader : System.Web.UI.UserControl
+{
+}
