@@ -697,15 +697,15 @@ public partial class MF_frmViewScheme : FT.BasePage, IRequiresSessionState
                     blSwitchOption.Text = strSwitchOption;
 
                 }
-                DataRow dt8 = objResponse.ResponseDataset.Tables[4].Rows[0];
-                lblHoldingModeVal.Text = Convert.ToString(dt8["sHoldingMode"]);
-                lblBusinessDayVal.Text = Convert.ToString(dt8["sBusinessDay"]);
-                lblExpensesVal.Text = Convert.ToString(dt8["sExpenses"]);
-                lblRemarkVal.Text = Convert.ToString(dt8["sRemark"]);
+                DataRow drOther = objResponse.ResponseDataset.Tables[4].Rows[0];
+                lblHoldingModeVal.Text = Convert.ToString(drOther["sHoldingMode"]);
+                lblBusinessDayVal.Text = Convert.ToString(drOther["sBusinessDay"]);
+                lblExpensesVal.Text = Convert.ToString(drOther["sExpenses"]);
+                lblRemarkVal.Text = Convert.ToString(drOther["sRemark"]);
 
                 // This overwrites the lock-in value set from table 0 earlier. The table 4 value is
                 // the one shown, so this block has to stay after that one.
-                string strOtherLockInPeriod = Convert.ToString(dt8["sLockInPeriod"]);
+                string strOtherLockInPeriod = Convert.ToString(drOther["sLockInPeriod"]);
                 if (strOtherLockInPeriod == "0")
                 {
                     lblLockInPeriodVal.Text = string.Empty;
