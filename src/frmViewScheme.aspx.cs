@@ -330,7 +330,6 @@ public partial class MF_frmViewScheme : FT.BasePage, IRequiresSessionState
                 int iRowsCount = objResponse.ResponseDataset.Tables[1].Rows.Count;
                 string strTransType = string.Empty;
                 string strFlag = string.Empty;
-                string strFrequency = string.Empty;
                 StringBuilder strbTransType = new StringBuilder();
                 // Every transaction tab starts disabled, and the loop re-enables only those whose
                 // type row has nFlag "1". Menu item index, view index and the detail blocks below
@@ -502,9 +501,7 @@ public partial class MF_frmViewScheme : FT.BasePage, IRequiresSessionState
                 {
                     DataRow drPurchase = objResponse.ResponseDataset.Tables[5].Rows[0];
 
-                    DataRow drScheme = objResponse.ResponseDataset.Tables[0].Rows[0];
-
-                    string strExchange = Convert.ToString(drScheme["sExchangeName"]);
+                    string strExchange = Convert.ToString(drscheme["sExchangeName"]);
                     string strCutOffTime = string.Empty;
 
                     int iCutoffDuration = 0;
@@ -525,7 +522,7 @@ public partial class MF_frmViewScheme : FT.BasePage, IRequiresSessionState
                     }
 
                     DateTime CutOfftme = Convert.ToDateTime(drPurchase["sPurchaseCutOffTime"]);
-                    TimeSpan DurationToSubtract = TimeSpan.FromMinutes(Convert.ToDouble(iCutoffDuration));
+                    TimeSpan DurationToSubtract = TimeSpan.FromMinutes(iCutoffDuration);
 
                     // The displayed purchase cut-off is earlier than the stored one by the
                     // reserved minutes. For example, a stored 15:00 with 30 reserved minutes shows
